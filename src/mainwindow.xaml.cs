@@ -617,6 +617,14 @@ namespace EzArticle
         }
         public void ResetBackground(System.Windows.Media.SolidColorBrush solidColorBrush)
         {
+            foreach (Page page in new Page[] { oPage_Title, oPage_Abstract, oPage_Introduction, oPage_Literature, oPage_Literature_Matrix,
+                oPage_Methodology, oPage_Findings, oPage_Discussion, oPage_References })
+            {
+                if (page != null)
+                {
+                    page.Background = solidColorBrush;
+                }
+            }
         }
         // Label mouse down events
         private void Label_MouseLeftButtonDown_Title(object sender, MouseButtonEventArgs e)
@@ -896,8 +904,8 @@ namespace EzArticle
         }
 
         /// <summary>
-        /// The picked colour keeps its alpha channel. Only the top bar is recoloured here; the
-        /// brush is kept so pages created later receive it too.
+        /// The picked colour keeps its alpha channel. The top bar and every existing page are
+        /// recoloured here; the brush is kept so pages created later receive it too.
         /// </summary>
         private void BtnColorBox_Click(object sender, RoutedEventArgs e)
         {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Documents;
 using EzArticle.pages;
 using Word = Microsoft.Office.Interop.Word;
-using EzArticle.Data;
 
 namespace EzArticle.pages
 {

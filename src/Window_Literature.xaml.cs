@@ -1,0 +1,28 @@
+using System.ComponentModel;
+using System.Windows;
+
+namespace EzArticle
+{
+    /// <summary>
+    /// Interaction logic for Window_Literature.xaml
+    /// </summary>
+    public partial class Window_Literature : Window
+    {
+        private MainWindow mainWindow;
+
+        public Window_Literature(MainWindow mainWindow)
+        {
+            InitializeComponent();
+            this.mainWindow = mainWindow;
+        }
+
+        /// <summary>
+        /// Hides the window instead of closing it, so MainWindow.ShowLiteratureWindow can show it again.
+        /// </summary>
+        private void Window_Closing(object sender, CancelEventArgs e)
+        {
+            e.Cancel = true;
+            Hide();
+        }
+    }
+}
