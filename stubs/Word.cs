@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     public enum WdSaveFormat
     {
-        wdFormatDocumentDefault = 16
+        wdFormatDocumentDefault
     }
 
     /// <summary>
