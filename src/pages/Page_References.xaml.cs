@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
+using System.Windows.Media;
 
 namespace EzArticle.pages
 {
@@ -16,6 +18,7 @@ namespace EzArticle.pages
         public Page_References(MainWindow mainWindow)
         {
             InitializeComponent();
+            InitializeControls();
 
             this.mainWindow = mainWindow;
             // All pasting into the reference box goes through OnDescriptionPaste.
@@ -53,14 +56,23 @@ namespace EzArticle.pages
             rtb.CaretPosition = rtb.CaretPosition.DocumentEnd;
         }
 
+        private void InitializeControls()
+        {
+            cmbFontFamily.ItemsSource = Fonts.SystemFontFamilies.OrderBy(f => f.Source);
+            cmbFontSize.ItemsSource = new List<double>() { 8, 9, 10, 11, 12, 14, 16, 18, 20, 22, 24, 26, 28, 36, 48, 72 };
+        }
+
         private void CmbFontFamily_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-
+            if (cmbFontFamily.SelectedItem != null)
+            {
+                rtbPageReferences.Selection.ApplyPropertyValue(TextElement.FontFamilyProperty, cmbFontFamily.SelectedItem);
+            }
         }
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
-
+            rtbPageReferences.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
         }
 
         private void PasteExecuted(object sender, ExecutedRoutedEventArgs e)
