@@ -489,8 +489,9 @@ namespace EzArticle
                     gRichtextbox.AppendText("References");
                     AppendNewLines(1);
                     // The heading is always written, but the reference text is pasted only when
-                    // the box has text, so an empty box adds nothing after the heading.
-                    if (!string.IsNullOrEmpty(StringFromRichTextBox(window_References.rtbReferences)))
+                    // the box has text, so an empty box adds nothing after the heading. A blank
+                    // box still yields a line break, so white space counts as empty.
+                    if (!string.IsNullOrWhiteSpace(StringFromRichTextBox(window_References.rtbReferences)))
                     {
                         CopyPaste2master(window_References.rtbReferences, gRichtextbox);
                     }
@@ -524,10 +525,11 @@ namespace EzArticle
             string savedFile1 = path + "\\" + rtb.Name + ".xaml";
             TextRange fileRange1 = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
             // FileMode.Open throws if the file is missing. The caller's catch then reports the
-            // whole project as corrupted.
-            FileStream fileStream1 = new FileStream(savedFile1, FileMode.Open);
-            fileRange1.Load(fileStream1, DataFormats.XamlPackage);
-            fileStream1.Close();
+            // whole project as corrupted; the file is closed even when the load throws.
+            using (FileStream fileStream1 = new FileStream(savedFile1, FileMode.Open))
+            {
+                fileRange1.Load(fileStream1, DataFormats.XamlPackage);
+            }
         }
         /// <summary>
         /// Returns the plain text only. An empty document still yields a trailing newline, so the
@@ -570,13 +572,16 @@ namespace EzArticle
             }
         }
         /// <summary>
-        /// Removes the grey "Search" placeholder on first focus and switches to black text. The
-        /// search handler also treats the text "Search" as empty.
+        /// Removes the grey "Search" placeholder on first focus and switches to black text; a
+        /// typed query stays. The search handler also treats the text "Search" as empty.
         /// </summary>
         private void TextBox_Search_GotFocus(object sender, EventArgs e)
         {
-            TextBox_Search.Text = "";
-            TextBox_Search.Foreground = System.Windows.Media.Brushes.Black;
+            if (TextBox_Search.Text == "Search")
+            {
+                TextBox_Search.Text = "";
+                TextBox_Search.Foreground = System.Windows.Media.Brushes.Black;
+            }
         }
         private void Logout_MouseLeftButtonDown_1(object sender, MouseButtonEventArgs e)
         {
@@ -957,8 +962,8 @@ namespace EzArticle
                     object fileFormat = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatDocumentDefault;
                     document.SaveAs(ref saveFileName, ref fileFormat, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
                         ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+                    new MessageBoxCustom("You have saved this document as:\n" + savefile.FileName, MessageType.Success, MessageButtons.Ok).ShowDialog();
                 }
-                new MessageBoxCustom("You have saved this document as:\n" + savefile.FileName, MessageType.Success, MessageButtons.Ok).ShowDialog();
             }
             catch (Exception ex)
             {
@@ -978,17 +983,19 @@ namespace EzArticle
         }
 
         /// <summary>
-        /// Deletes BaseDirectory\Master recursively, then empties every section in memory. Any
-        /// exception is swallowed, so the project can end up only partly cleared without any
-        /// message.
+        /// Asks first; on Yes deletes BaseDirectory\Master recursively, then empties every
+        /// section in memory. A failure is shown in a message box, and the project can then be
+        /// only partly cleared.
         /// </summary>
         private void BtnClearProject_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                // This dialog offers only Ok and its result is not read, so the deletion always
-                // goes ahead.
-                new MessageBoxCustom("Are you sure want to delete the existing project ??", MessageType.Success, MessageButtons.Ok).ShowDialog();
+                // No, or closing the dialog, leaves the project as it is.
+                if (new MessageBoxCustom("Are you sure want to delete the existing project ??", MessageType.Confirmation, MessageButtons.YesNo).ShowDialog() != true)
+                {
+                    return;
+                }
                 String path = AppDomain.CurrentDomain.BaseDirectory + "\\Master";
                 if (Directory.Exists(path))
                 {
@@ -1071,7 +1078,10 @@ namespace EzArticle
                     ClearLiteratureMatrix();
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                new MessageBoxCustom("Exception occured:\n" + ex.Message.ToString(), MessageType.Error, MessageButtons.Ok).ShowDialog();
+            }
         }
     }
 }

@@ -56,9 +56,12 @@ namespace EzArticle.Utilities
             }
 
             // Each tick drops the first character, which gives the scrolling effect. An empty
-            // Quotes.txt leaves sQuotes empty even after rebuilding, and Remove then throws.
-            var removeCharFromQuote = sQuotes.Remove(0, 1);
-            sQuotes = removeCharFromQuote;
+            // Quotes.txt leaves sQuotes empty even after rebuilding, and then nothing scrolls.
+            if (sQuotes.Length > 0)
+            {
+                var removeCharFromQuote = sQuotes.Remove(0, 1);
+                sQuotes = removeCharFromQuote;
+            }
             
             mainWindow.Quotes.Text = sQuotes;
         }

@@ -56,9 +56,13 @@ namespace EzArticle.pages
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // The size is passed as the typed text, so it runs on every keystroke; typing "14"
-            // applies "1" and then "14".
-            rtbTitle.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            // The size is applied on every keystroke, so typing "14" applies 1 and then 14. Text
+            // that is no valid size, such as an empty box or a word, is skipped.
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
+            rtbTitle.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
            
         }
 
@@ -74,10 +78,11 @@ namespace EzArticle.pages
             btnUnderline.IsChecked = (selectionDecorations != DependencyProperty.UnsetValue) && selectionDecorations.Equals(TextDecorations.Underline);
             var selectedFontFamily = rtbTitle.Selection.GetPropertyValue(TextElement.FontFamilyProperty);
             // Setting these two combo boxes from the caret raises their change handlers, which
-            // apply the same value back to the selection.
+            // apply the same value back to the selection. A selection of mixed sizes leaves the
+            // size box empty, so nothing is applied to it.
             cmbFontFamily.SelectedItem = selectedFontFamily;
             var selectionFontSize = rtbTitle.Selection.GetPropertyValue(TextElement.FontSizeProperty);
-            cmbFontSize.Text = selectionFontSize.ToString();
+            cmbFontSize.Text = (selectionFontSize != DependencyProperty.UnsetValue) ? selectionFontSize.ToString() : "";
 
             
             // Every caret move re-centres all title paragraphs, so any alignment the user sets on
@@ -118,21 +123,26 @@ namespace EzArticle.pages
 
         private void ButtonAuthorsRemove_Click(object sender, RoutedEventArgs e)
         {
-            // Any list entry equal to the typed name is removed first, then the selected entry as
-            // well, so one click can remove two names.
-            ListAuthors.Items.Remove(TextBox_Author.Text);
-
+            // The selected entry is removed; with nothing selected, the entry equal to the typed
+            // name is removed instead, so one click removes one name.
             if (ListAuthors.SelectedItem != null)
             {
                 ListAuthors.Items.Remove(ListAuthors.SelectedItem);
+            }
+            else
+            {
+                ListAuthors.Items.Remove(TextBox_Author.Text);
             }
         }
 
         private void TextBox_Author_GotFocus(object sender, EventArgs e)
         {
-            // Focusing always clears the box, including a name the user had already typed.
-            TextBox_Author.Text = "";
-            TextBox_Author.Foreground = Brushes.Black;
+            // Only the grey placeholder is cleared, so a name the user had already typed stays.
+            if (TextBox_Author.Text == "Author name")
+            {
+                TextBox_Author.Text = "";
+                TextBox_Author.Foreground = Brushes.Black;
+            }
         }
     }
 }

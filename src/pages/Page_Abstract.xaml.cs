@@ -74,32 +74,36 @@ namespace EzArticle.pages
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
+            // Text that is no valid size, such as an empty box or a word, is skipped.
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
 
             if (rtbIntroduction.IsFocused)
             {
-                // The size is applied as the typed text on every keystroke, so "14" is applied
-                // first as "1" and then as "14".
-                rtbIntroduction.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                // The size is applied on every keystroke, so typing "14" applies 1 and then 14.
+                rtbIntroduction.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbProblem.IsFocused)
             {
-                rtbProblem.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbProblem.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbResearch.IsFocused)
             {
-                rtbResearch.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbResearch.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbFindings.IsFocused)
             {
-                rtbFindings.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbFindings.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbFurtherResearch.IsFocused)
             {
-                rtbFurtherResearch.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbFurtherResearch.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbSummary.IsFocused)
             {
-                rtbSummary.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbSummary.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
 
         }
@@ -184,10 +188,10 @@ namespace EzArticle.pages
 
         public void FormatRTB(RichTextBox rtb)
         {
-            // Joins all paragraphs into one run, which also drops all bold, italic, size and font
-            // formatting in that box.
+            // Joins all paragraphs into one run, a space between them, which also drops all bold,
+            // italic, size and font formatting in that box.
             TextRange textRange = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
-            String str = textRange.Text.Replace(Environment.NewLine, "");
+            String str = textRange.Text.TrimEnd().Replace(Environment.NewLine, " ");
             // Replacing the blocks raises TextChanged, so the sample is rebuilt after joining.
             rtb.Document.Blocks.Clear();
             rtb.Document.Blocks.Add(new Paragraph(new Run(str)));

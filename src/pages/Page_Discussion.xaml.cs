@@ -73,29 +73,33 @@ namespace EzArticle.pages
         }
 
         /// <summary>
-        /// The typed text is passed as a string and converted by the FontSize property, so entries
-        /// that cannot be parsed as a size may throw.
+        /// The typed text is read as a number; text that is no valid size, such as an empty box or
+        /// a word, is skipped.
         /// </summary>
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
             if (rtbDiscussion1.IsFocused)
             {
-                rtbDiscussion1.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                rtbDiscussion1.Selection.ApplyPropertyValue(Inline.FontSizeProperty, fontSize);
                 return;
             }
             if (rtbDiscussion2.IsFocused)
             {
-                rtbDiscussion2.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                rtbDiscussion2.Selection.ApplyPropertyValue(Inline.FontSizeProperty, fontSize);
                 return;
             }
             if (rtbDiscussion3.IsFocused)
             {
-                rtbDiscussion3.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                rtbDiscussion3.Selection.ApplyPropertyValue(Inline.FontSizeProperty, fontSize);
                 return;
             }
             if (rtbDiscussion4.IsFocused)
             {
-                rtbDiscussion4.Selection.ApplyPropertyValue(Inline.FontSizeProperty, cmbFontSize.Text);
+                rtbDiscussion4.Selection.ApplyPropertyValue(Inline.FontSizeProperty, fontSize);
             }
         }
 
@@ -146,13 +150,13 @@ namespace EzArticle.pages
 
         /// <summary>
         /// Joins all paragraphs into one plain-text paragraph, which drops all formatting. The text
-        /// the range returns ends paragraphs with Environment.NewLine, so removing it runs them
-        /// together with no space, for example "One.\r\nTwo." becomes "One.Two."
+        /// the range returns ends paragraphs with Environment.NewLine, and each one becomes a
+        /// space, for example "One.\r\nTwo." becomes "One. Two."
         /// </summary>
         public void FormatRTB(RichTextBox rtb)
         {
             TextRange textRange = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
-            string text = textRange.Text.Replace(Environment.NewLine, "");
+            string text = textRange.Text.TrimEnd().Replace(Environment.NewLine, " ");
             // The text is read out before Clear, because clearing the document invalidates the
             // range.
             rtb.Document.Blocks.Clear();

@@ -100,45 +100,49 @@ namespace EzArticle.pages
         }
 
         /// <summary>
-        /// The raw combo text is passed as the size, so text that cannot convert to a positive
-        /// number, such as an empty box while the user clears it, can make ApplyPropertyValue
-        /// throw. The handler runs on every keystroke, so typing 14 applies 1 first and then 14.
+        /// The combo text is read as a number; text that is no valid size, such as an empty box
+        /// while the user clears it, is skipped. The handler runs on every keystroke, so typing
+        /// 14 applies 1 first and then 14.
         /// </summary>
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
             if (rtbIntroductionLP1.IsFocused )
             {
                 // This applies to the current selection only; if nothing is selected, only text
                 // typed next at the caret picks up the size.
-                rtbIntroductionLP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionLP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if(rtbIntroductionLP2.IsFocused)
             {
-                rtbIntroductionLP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionLP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbIntroductionLP3.IsFocused)
             {
-                rtbIntroductionLP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionLP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if (rtbIntroductionLP4.IsFocused)
             {
-                rtbIntroductionLP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionLP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if(rtbIntroductionWP1.IsFocused)
             {
-                rtbIntroductionWP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionWP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if(rtbIntroductionWP2.IsFocused)
             {
-                rtbIntroductionWP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionWP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if(rtbIntroductionWP3.IsFocused)
             {
-                rtbIntroductionWP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionWP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
             else if(rtbIntroductionWP4.IsFocused)
             {
-                rtbIntroductionWP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbIntroductionWP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             }
         }
 
@@ -205,9 +209,9 @@ namespace EzArticle.pages
         {
             TextRange range = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
             
-            // Only the Environment line-break sequence (CR LF on Windows) is removed, with no
-            // space left behind. Two lines "abc" and "def" therefore join as "abcdef".
-            string text = range.Text.Replace(Environment.NewLine, "");
+            // Each Environment line-break sequence (CR LF on Windows) becomes a space, and the
+            // trailing one is dropped. Two lines "abc" and "def" therefore join as "abc def".
+            string text = range.Text.TrimEnd().Replace(Environment.NewLine, " ");
 
             // The old blocks are cleared before the single joined paragraph is added, so the box
             // ends up holding exactly one block.

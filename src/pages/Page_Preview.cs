@@ -17,17 +17,20 @@ namespace EzArticle.pages
             try
             {
                 // The shared editor is written to the file first, so the preview shows what was
-                // just saved and not an older copy on disk.
-                Save(outputfile);
+                // just saved and not an older copy on disk; when the save fails, nothing is shown.
+                if (!Save(outputfile))
+                {
+                    return;
+                }
                 FlowDocument flowDocument = new FlowDocument();
 
                 TextRange range = new TextRange(flowDocument.ContentStart, flowDocument.ContentEnd);
 
                 using(FileStream fs = File.Open(outputfile, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    // The file is always read as RTF. A file written by the plain-text branch of
-                    // Save can fail to load here and end in the message below.
-                    range.Load(fs, DataFormats.Rtf);
+                    // The file is read in the format Save wrote it in: RTF for an .rtf file, else
+                    // plain text.
+                    range.Load(fs, Path.GetExtension(outputfile).ToUpper() == ".RTF" ? DataFormats.Rtf : DataFormats.Text);
                 }
 
 
@@ -41,7 +44,7 @@ namespace EzArticle.pages
         }
 
 
-        private void Save(string currentFile)
+        private bool Save(string currentFile)
         {
             try
             {
@@ -64,10 +67,12 @@ namespace EzArticle.pages
                 // This clears the modified flag only when the write above succeeded, because an
                 // exception skips straight to the catch.
                 MainWindow.gRichtextbox.Modified = false;
+                return true;
             }
             catch (Exception ex)
             {
                 new MessageBoxCustom("Exception occured:\n" + ex.Message.ToString(), MessageType.Error, MessageButtons.Ok).ShowDialog();
+                return false;
             }
         }
     }

@@ -72,7 +72,11 @@ namespace EzArticle.pages
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
-            rtbPageReferences.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
+            rtbPageReferences.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
         }
 
         private void PasteExecuted(object sender, ExecutedRoutedEventArgs e)

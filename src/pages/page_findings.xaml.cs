@@ -86,16 +86,20 @@ namespace EzArticle.pages
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // The raw combo text is passed as a string and left for the FontSize property to
-            // convert, so "12" and 12 give the same result.
+            // The combo text is read as a number, and text that is no valid size, such as an
+            // empty box or a word, is skipped.
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
             if (rtbResult1.IsFocused)
-                rtbResult1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbResult1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbResult2.IsFocused)
-                rtbResult2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbResult2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbResult3.IsFocused)
-                rtbResult3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbResult3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbresult4.IsFocused)
-                rtbresult4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbresult4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
         }
 
         private void RtbEditor_SelectionChanged(object sender, RoutedEventArgs e) { }
@@ -132,14 +136,13 @@ namespace EzArticle.pages
 
         /// <summary>
         /// Flattens the whole box into one plain paragraph, dropping all fonts, sizes and other
-        /// formatting. TextRange.Text separates paragraphs with Environment.NewLine, and those
-        /// separators are removed with no space left in their place, so the paragraphs "Data." and
-        /// "More." become "Data.More.".
+        /// formatting. TextRange.Text separates paragraphs with Environment.NewLine, and each
+        /// separator becomes a space, so the paragraphs "Data." and "More." become "Data. More.".
         /// </summary>
         public void FormatRTB(RichTextBox rtb)
         {
             TextRange txtRange = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
-            string text = txtRange.Text.Replace(Environment.NewLine, "");
+            string text = txtRange.Text.TrimEnd().Replace(Environment.NewLine, " ");
             rtb.Document.Blocks.Clear();
             rtb.Document.Blocks.Add(new Paragraph(new Run(text)));
         }

@@ -130,28 +130,32 @@ namespace EzArticle.pages
 
         private void CmbFontSize_TextChanged(object sender, TextChangedEventArgs e)
         {
-            // The combo text goes in as a string and is converted by the FontSize property. The
+            // The combo text is read as a number, and text that is no valid size is skipped. The
             // target box is chosen by the same LP-then-WP focus order used for the font family.
+            if (!double.TryParse(cmbFontSize.Text, out double fontSize) || !TextElement.FontSizeProperty.IsValidValue(fontSize))
+            {
+                return;
+            }
             if (rtbMethodologyLP1.IsFocused)
-                rtbMethodologyLP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyLP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyLP2.IsFocused)
-                rtbMethodologyLP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyLP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyLP3.IsFocused)
-                rtbMethodologyLP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyLP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyLP4.IsFocused)
-                rtbMethodologyLP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyLP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyLP5.IsFocused)
-                rtbMethodologyLP5.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyLP5.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyWP1.IsFocused)
-                rtbMethodologyWP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyWP1.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyWP2.IsFocused)
-                rtbMethodologyWP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyWP2.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyWP3.IsFocused)
-                rtbMethodologyWP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyWP3.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyWP4.IsFocused)
-                rtbMethodologyWP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyWP4.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
             else if (rtbMethodologyWP5.IsFocused)
-                rtbMethodologyWP5.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, cmbFontSize.Text);
+                rtbMethodologyWP5.Selection.ApplyPropertyValue(TextElement.FontSizeProperty, fontSize);
         }
 
         private void rtbEditor_SelectionChanged(object sender, RoutedEventArgs e) { }
@@ -197,13 +201,13 @@ namespace EzArticle.pages
         /// <summary>
         /// Replaces the entire document of the box with one plain Run, which removes all formatting
         /// and any justification. TextRange.Text separates paragraphs with Environment.NewLine, and
-        /// those separators are removed with nothing put in their place. For example, the
-        /// paragraphs "Step one." and "Step two." become "Step one.Step two.".
+        /// each separator becomes a space. For example, the paragraphs "Step one." and "Step two."
+        /// become "Step one. Step two.".
         /// </summary>
         public void FormatRTB(RichTextBox rtb)
         {
             TextRange txtRange = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
-            string text = txtRange.Text.Replace(Environment.NewLine, "");
+            string text = txtRange.Text.TrimEnd().Replace(Environment.NewLine, " ");
             rtb.Document.Blocks.Clear();
             rtb.Document.Blocks.Add(new Paragraph(new Run(text)));
         }
