@@ -55,7 +55,7 @@ namespace EzArticle
             window_Literature = new Window_Literature(this);
             window_Literature_1 = new Window_Literature_1(this);
             window_Writing = new Window_Writing(this);
-            this.Closing += Window_Closed;
+            this.Closing += Window_Closing;
             dispatcherTimer.Tick += new EventHandler(DispatcherAutoSaver_Tick);
             // The autosave interval is 60 seconds. The timer is not started here;
             // AutoSaver_Checked starts it.
@@ -63,11 +63,11 @@ namespace EzArticle
         }
 
         /// <summary>
-        /// Handles Closing rather than Closed, so the close can still be cancelled. On Yes it
+        /// Handles Closing, so the close can still be cancelled. On Yes it
         /// writes credentials, saves the project and exits the process. On No it sets e.Cancel so
         /// the window stays open.
         /// </summary>
-        private void Window_Closed(object sender, System.ComponentModel.CancelEventArgs e)
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             bool? result;
             MessageBoxCustom messageBoxCustom = new MessageBoxCustom("Are you sure, You want to close application ? ", MessageType.Confirmation, MessageButtons.YesNo);
