@@ -596,11 +596,11 @@ namespace EzArticle
             isLeftHide = !isLeftHide;
             if (isLeftHide)
             {
-                gridForm.ColumnDefinitions[0].Width = new GridLength(Convert.ToDouble(1));
+                gridForm.ColumnDefinitions[0].Width = new GridLength(1);
             }
             else
             {
-                gridForm.ColumnDefinitions[0].Width = new GridLength(Convert.ToDouble(200));
+                gridForm.ColumnDefinitions[0].Width = new GridLength(200);
             }
         }
 
