@@ -59,8 +59,7 @@ namespace EzArticle.Utilities
             // Quotes.txt leaves sQuotes empty even after rebuilding, and then nothing scrolls.
             if (sQuotes.Length > 0)
             {
-                var removeCharFromQuote = sQuotes.Remove(0, 1);
-                sQuotes = removeCharFromQuote;
+                sQuotes = sQuotes.Remove(0, 1);
             }
             
             mainWindow.Quotes.Text = sQuotes;

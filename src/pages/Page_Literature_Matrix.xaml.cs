@@ -123,9 +123,8 @@ namespace EzArticle.pages
         {
             try
             {
-                int i = lstLiteratureMatrixData.Count;
                 // Guards only against an empty list, not against a missing selection.
-                if (i > 0)
+                if (lstLiteratureMatrixData.Count > 0)
                 {
                     lstLiteratureMatrixData.RemoveAt(datagridLiteratureMatrix.SelectedIndex);
                     datagridLiteratureMatrix.ItemsSource = lstLiteratureMatrixData;
