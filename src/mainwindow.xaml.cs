@@ -522,13 +522,13 @@ namespace EzArticle
         }
         private void Load_File(RichTextBox rtb, string path)
         {
-            string savedFile1 = path + "\\" + rtb.Name + ".xaml";
-            TextRange fileRange1 = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
+            string savedFile = path + "\\" + rtb.Name + ".xaml";
+            TextRange fileRange = new TextRange(rtb.Document.ContentStart, rtb.Document.ContentEnd);
             // FileMode.Open throws if the file is missing. The caller's catch then reports the
             // whole project as corrupted; the file is closed even when the load throws.
-            using (FileStream fileStream1 = new FileStream(savedFile1, FileMode.Open))
+            using (FileStream fileStream = new FileStream(savedFile, FileMode.Open))
             {
-                fileRange1.Load(fileStream1, DataFormats.XamlPackage);
+                fileRange.Load(fileStream, DataFormats.XamlPackage);
             }
         }
         /// <summary>
