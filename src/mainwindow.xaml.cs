@@ -610,15 +610,15 @@ namespace EzArticle
         /// </summary>
         public void ResetForeground()
         {
-            Label_Title.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a:255,r:255,g:255,b:255));
-            Label_Abstract.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_Literature.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_Literature_Matrix.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_Introduction.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_Methodology.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_Discussion.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_References.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
-            Label_Findings.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromArgb(a: 255, r: 255, g: 255, b: 255));
+            Label_Title.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Abstract.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Literature.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Literature_Matrix.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Introduction.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Methodology.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Discussion.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_References.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
+            Label_Findings.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.White);
         }
         public void ResetBackground(System.Windows.Media.SolidColorBrush solidColorBrush)
         {
